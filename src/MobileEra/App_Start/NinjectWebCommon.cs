@@ -5,6 +5,8 @@ using Ninject.Web.Common;
 using System;
 using System.Web;
 
+[assembly: PreApplicationStartMethod(typeof(MobileEra.App_Start.NinjectWebCommon), "Start")]
+
 namespace MobileEra.App_Start
 {
     public static class NinjectWebCommon 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using MobileEra.Models;
+using Microsoft.EntityFrameworkCore;
 
 namespace MobileEra.Controllers
 {

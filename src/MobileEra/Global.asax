@@ -1,0 +1,1 @@
+<%@ Application Inherits="MobileEra.MvcApplication" Language="C#" %>

@@ -1,0 +1,10 @@
+namespace MobileEra.Models
+{
+    public interface IMobileInfo
+    {
+    }
+
+    public class MobileInfo : IMobileInfo
+    {
+    }
+}
