@@ -34,7 +34,7 @@ namespace MobileEra.Controllers
 
                 HttpPostedFileBase upload = Request.Files[0];
 
-                upload.SaveAs(Server.MapPath(@"~\images\" + m.Model + ".jpg"));
+                upload.SaveAs(Server.MapPath("~/images/" + m.Model + ".jpg"));
                 ViewBag.error = "Sucessfully Added";
             }
             else
@@ -61,7 +61,7 @@ namespace MobileEra.Controllers
 
                 if (upload != null && upload.ContentLength > 0)
                 {
-                    upload.SaveAs(Server.MapPath(@"~\images\" + m.Model + ".jpg"));
+                    upload.SaveAs(Server.MapPath("~/images/" + m.Model + ".jpg"));
                 }
                 ViewBag.error = "Sucessfully Updated: " + m.Model;
             }
@@ -69,7 +69,7 @@ namespace MobileEra.Controllers
             {
                 ViewBag.error = "Something went wrong during update: " + m.Model;
             }
-            return View("index");
+            return View("Index");
         }
         public ActionResult Update()
         {
