@@ -1,6 +1,7 @@
 using MobileEra.Models;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Web;
 using System.Web.Mvc;
 
@@ -34,7 +35,7 @@ namespace MobileEra.Controllers
 
                 HttpPostedFileBase upload = Request.Files[0];
 
-                upload.SaveAs(Server.MapPath("~/images/" + m.Model + ".jpg"));
+                upload.SaveAs(Path.Combine(Server.MapPath("~/images"), Path.GetFileName(m.Model + ".jpg")));
                 ViewBag.error = "Sucessfully Added";
             }
             else
@@ -61,7 +62,7 @@ namespace MobileEra.Controllers
 
                 if (upload != null && upload.ContentLength > 0)
                 {
-                    upload.SaveAs(Server.MapPath("~/images/" + m.Model + ".jpg"));
+                    upload.SaveAs(Path.Combine(Server.MapPath("~/images"), Path.GetFileName(m.Model + ".jpg")));
                 }
                 ViewBag.error = "Sucessfully Updated: " + m.Model;
             }
