@@ -33,7 +33,7 @@ namespace MobileEra.Controllers
             if (u != null)
             {
                 Session["user"] = u;
-                ViewBag.errror = null;
+                ViewBag.error = null;
                 return RedirectToAction("Index", "Home");
             }
             ViewBag.title = "Login";
