@@ -52,8 +52,8 @@ namespace MobileEra.Controllers
         public JsonResult isAvailable()
         {
             string email = Request["email"];
-            bool isUsed = accounts.isAvailbale(email);
-            return Json(isUsed, JsonRequestBehavior.DenyGet);
+            bool available = accounts.isAvailbale(email);
+            return Json(available, JsonRequestBehavior.DenyGet);
         }
 
 
